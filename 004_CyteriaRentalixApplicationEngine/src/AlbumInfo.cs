@@ -1,5 +1,4 @@
 using System;
-using Cyteria.Rentalix.Stream;
 using System.Xml.Serialization;
 
 namespace Cyteria.Rentalix.ApplicationEngine

@@ -1,4 +1,3 @@
-using Obvilia.Utils.Serialization;
 
 namespace Cyteria.Rentalix.ApplicationEngine
 {

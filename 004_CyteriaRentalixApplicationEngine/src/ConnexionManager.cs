@@ -197,6 +197,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 StreamReader streamReader = new StreamReader(stream);
 
                 String config = streamReader.ReadToEnd();
+                streamReader.Close();
 
                 // The service answers the literal "false" for rejected credentials; any other body
                 // is treated as a ';'-separated record.

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Threading;
 using System.Net;
-using Cyteria.Rentalix.Stream;
 
 namespace Cyteria.Rentalix.ApplicationEngine
 {
@@ -446,7 +445,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
         /// <summary>
         /// Sends a GET to the configured kick URL with the stored connexion user name and password
-        /// as query parameters. The response is opened but never read.
+        /// as query parameters. The response is closed unread, which frees its connection.
         /// </summary>
         void StopDistantDifusion()
         {
@@ -465,7 +464,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 if (!string.IsNullOrEmpty(szUrlAddress))
                 {
                     Uri address = new Uri(szUrlAddress);
-                    webc.OpenRead(address);
+                    webc.OpenRead(address).Close();
                 }
 
             }
@@ -624,8 +623,11 @@ namespace Cyteria.Rentalix.ApplicationEngine
         /// <param name="title"></param>
         public void SetDiffusionTitle(string title)
         {
-            // Throws if called before Init has created the server processor.
-            this.serverProcessor.SetDiffusionTitle(title);
+            // No server processor before Init has made one: there is no broadcast to title.
+            if (this.serverProcessor != null)
+            {
+                this.serverProcessor.SetDiffusionTitle(title);
+            }
         }
 
         public void SetPlayBack(bool mute)

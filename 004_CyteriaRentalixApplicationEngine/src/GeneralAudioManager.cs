@@ -1,7 +1,5 @@
 using System;
 using Obvilia.Utils;
-using Cyteria.Rentalix.Stream;
-using Cyteria.Rentalix.Stream.Converters;
 using Obvilia.Multimedia.Framework;
 
 namespace Cyteria.Rentalix.ApplicationEngine

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Obvilia.Multimedia.Framework.Audio;
-using Obvilia.Utils.Serialization;
 using Cyteria.Rentalix.StreamProcessors;
 using System.IO;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Obvilia.Multimedia.Framework.Audio;
-using Obvilia.Utils.Serialization;
 using log4net;
 using Cyteria.Rentalix.ApplicationEngine.Exceptions;
 using Cyteria.Rentalix.ApplicationEngine.Properties;
