@@ -31,14 +31,17 @@ namespace Rentalix.Tests
         public void PlaylistPlaysAndHandsOverToTheNextTrack()
         {
             AudioFilePlayManager player = Application().PlayListManager;
-            player.LoadPlayList(new PlayList());
-            player.LoadFile(new AudioFileInfo(Audio.Tone(5, 440, "first")));
-            player.LoadFile(new AudioFileInfo("/nonexistent.mp3"));
-            player.LoadFile(new AudioFileInfo(Audio.Tone(5, 880, "second")));
-            Assert.Equal(2, player.AudioFiles.Count);
+            PlayList list = new PlayList();
+            foreach (string file in new[] { Audio.Tone(5, 440, "first"), "/nonexistent.mp3", Audio.Tone(5, 880, "second") })
+            {
+                AudioFileInfo info = new AudioFileInfo { FilePath = file };
+                list.LoadFile(ref info);
+            }
             List<string> played = new List<string>();
             player.AudioTrackPlaying += (s, e) => played.Add(e.FileInfo.FileName);
-            player.PlayTrack();
+            player.LoadPlayList(list);
+            player.LoadFile(new AudioFileInfo("/nonexistent.mp3"));
+            Assert.Equal(2, player.AudioFiles.Count);
             Assert.True(Audio.WaitFor(() => player.GetPosition() > 0.2));
             Assert.Equal(5, player.GetMaxPosition(), 1);
             Assert.True(Audio.WaitFor(() => played.Count == 2, 4000));

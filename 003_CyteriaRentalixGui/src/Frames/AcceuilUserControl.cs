@@ -65,9 +65,9 @@ namespace Cyteria.Rentalix.Gui.Frames
 		{
 			base.OnLoad( e );
 
-			// Labels cart buttons 1 to 6 from slots 0 to 5 of JinglList. A slot with no name gets
+			// Labels cart buttons 1 to 11 from slots 0 to 10 of JinglList. A slot with no name gets
 			// the placeholder caption.
-			for (int i = 0; i < 6; ++i)
+			for (int i = 0; i < 11; ++i)
 			{
 				if (!string.IsNullOrEmpty( this.application.JingleManager.JinglList[i].Name ))
 				{

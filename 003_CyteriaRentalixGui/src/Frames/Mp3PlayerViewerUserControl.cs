@@ -360,7 +360,7 @@ namespace Cyteria.Rentalix.Gui.Frames
         /// </summary>
         private void PlayButton_Click(object sender, EventArgs e)
         {
-            if (playerManager.State != PlayingStateEnum.StatePlaying)
+            if (playerManager.State != PlayingStateEnum.Playing)
             {
                 playerManager.PlayTrack();
                 this.myTimer.Start();

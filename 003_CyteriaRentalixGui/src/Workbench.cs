@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using Cyteria.Rentalix.ApplicationEngine;
+using Cyteria.Rentalix.Gui.Frames;
+
+namespace Cyteria.Rentalix.Gui
+{
+    /// <summary>
+    /// The main window: the player bar on top, the current page below.
+    /// </summary>
+    public partial class Workbench : Form
+    {
+        private static Workbench instance;
+        private AcceuilUserControl homePage;
+
+        private Workbench()
+        {
+            this.InitializeComponent();
+            this.PlayerBar.Init(RentalixApplication.Instance.PlayListManager, RentalixApplication.Instance.ServerDiffusionManager);
+            this.NavigateToHomePage();
+        }
+
+        public static Workbench Instance
+        {
+            get
+            {
+                if (instance == null || instance.IsDisposed)
+                {
+                    instance = new Workbench();
+                }
+                return instance;
+            }
+        }
+
+        /// <summary>
+        /// Shows a page in the page area; the page it replaces is disposed, except the home page,
+        /// which is kept with its track list.
+        /// </summary>
+        private void ShowPage(Control page)
+        {
+            foreach (Control old in this.PagePanel.Controls)
+            {
+                if (old != this.homePage)
+                {
+                    old.Dispose();
+                }
+            }
+            this.PagePanel.Controls.Clear();
+            page.Dock = DockStyle.Fill;
+            this.PagePanel.Controls.Add(page);
+        }
+
+        public void NavigateToHomePage()
+        {
+            if (this.homePage == null)
+            {
+                this.homePage = new AcceuilUserControl(RentalixApplication.Instance);
+            }
+            this.ShowPage(this.homePage);
+        }
+
+        public void NavigateToManageListPlayList()
+        {
+            this.ShowPage(new ManageListPlayListUserControl(RentalixApplication.Instance.ListPlayListManager));
+        }
+
+        /// <summary>
+        /// Reached from the player bar's playlist button: the playlists page.
+        /// </summary>
+        public void NavigateToConfigurePanel()
+        {
+            this.NavigateToManageListPlayList();
+        }
+
+        public void NavigateToEditPlayList(PlayList playList)
+        {
+            this.ShowPage(new EditPlayListUserControl(RentalixApplication.Instance.ListPlayListManager, playList));
+        }
+
+        public void NavigateToConfigureConnexion()
+        {
+            this.ShowPage(new ConfigureConnexionUserControl(RentalixApplication.Instance.ServerDiffusionManager));
+        }
+
+        public void NavigateToConfigureInputDevice(InputDeviceManager manager)
+        {
+            this.ShowPage(new ConfigureInputDeviceUserControl(manager));
+        }
+
+        public void NavigateToConfigureRecord()
+        {
+            this.ShowPage(new ConfigureRecordUserControl());
+        }
+
+        public void NavigateToConfigurePhone()
+        {
+            this.ShowPage(new ConfigurePhoneUserControl(RentalixApplication.Instance.Phone));
+        }
+    }
+}
