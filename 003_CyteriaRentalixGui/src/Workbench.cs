@@ -33,21 +33,26 @@ namespace Cyteria.Rentalix.Gui
         }
 
         /// <summary>
-        /// Shows a page in the page area; the page it replaces is disposed, except the home page,
-        /// which is kept with its track list.
+        /// Shows a page in the page area; the page it replaces is disposed. The home page stays in
+        /// the page area, hidden under the others, so that its track list keeps following the
+        /// player.
         /// </summary>
         private void ShowPage(Control page)
         {
             foreach (Control old in this.PagePanel.Controls)
             {
-                if (old != this.homePage)
+                if (old != this.homePage && old != page)
                 {
                     old.Dispose();
                 }
             }
-            this.PagePanel.Controls.Clear();
-            page.Dock = DockStyle.Fill;
-            this.PagePanel.Controls.Add(page);
+            if (!this.PagePanel.Controls.Contains(page))
+            {
+                page.Dock = DockStyle.Fill;
+                this.PagePanel.Controls.Add(page);
+            }
+            page.BringToFront();
+            this.homePage.Visible = page == this.homePage;
         }
 
         public void NavigateToHomePage()

@@ -67,6 +67,7 @@ namespace Rentalix.Tests
         {
             ListPlayListManager lists = Application().ListPlayListManager;
             PlayList list = lists.CreatePlayList();
+            list.ListName = "Gardée";
             AudioFileInfo info = new AudioFileInfo { FilePath = Audio.Tone(3, 440, "kept") };
             list.LoadFile(ref info);
             string file = Path.Combine(Audio.Folder(), "lists.xml");

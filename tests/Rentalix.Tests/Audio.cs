@@ -35,6 +35,10 @@ namespace Rentalix.Tests
             return path;
         }
 
+        /// <summary>
+        /// Waits while pumping window messages, since the program's handlers may wait on the
+        /// window thread.
+        /// </summary>
         internal static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
@@ -44,6 +48,7 @@ namespace Rentalix.Tests
                 {
                     return false;
                 }
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(20);
             }
             return true;

@@ -31,11 +31,23 @@ namespace Rentalix.Tests
                 application.Phone.Init();
             }
             Workbench workbench = Workbench.Instance;
+            Application.ThreadException -= Record;
+            Application.ThreadException += Record;
             workbench.Show();
             workbench.NavigateToHomePage();
             UiControlsTests.Pump(100);
             return workbench;
         }
+
+        /// <summary>
+        /// An exception in a window's handler would close the program: the next pump throws it.
+        /// </summary>
+        private static void Record(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            failure = e.Exception;
+        }
+
+        private static Exception failure;
 
         internal static T Find<T>(Control root, string name) where T : Control
         {
@@ -54,16 +66,14 @@ namespace Rentalix.Tests
 
         internal static bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition())
+            return Audio.WaitFor(() =>
             {
-                if (DateTime.Now > end)
+                if (failure != null)
                 {
-                    return false;
+                    throw new Exception("window handler failed", failure);
                 }
-                UiControlsTests.Pump(20);
-            }
-            return true;
+                return condition();
+            }, milliseconds);
         }
     }
 }

@@ -112,8 +112,8 @@ namespace Cyteria.Rentalix.Gui.Frames
 		}
 
 		/// <summary>
-		/// Drops the panel of a removed file. A selection that pointed at it is cleared first, so
-		/// the move and minus buttons cannot act on a detached panel.
+		/// Drops and disposes the panel of a removed file. A selection that pointed at it is cleared
+		/// first, so the move and minus buttons cannot act on a detached panel.
 		/// </summary>
 		private void PlayListManager_AudioFileRemoved( object sender, TrackEventArgs e )
 		{
@@ -136,6 +136,7 @@ namespace Cyteria.Rentalix.Gui.Frames
 				}
 
 				this.ContentPanel.Controls.Remove( panel );
+				panel.Dispose();
 			}
 		}
 

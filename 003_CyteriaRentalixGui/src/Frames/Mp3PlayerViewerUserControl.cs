@@ -399,7 +399,7 @@ namespace Cyteria.Rentalix.Gui.Frames
         }
         private void RentalixButton_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(Cyteria.Rentalix.Gui.Properties.Settings.Default.BackOfficeUrl);
+            Shell.Open(Cyteria.Rentalix.Gui.Properties.Settings.Default.BackOfficeUrl);
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace Cyteria.Rentalix.Gui.Frames
                     // its designed text for the current UI culture.
                     this.recordingLabel.Text = resources.GetString("recordingLabel.Text");
 
-                    System.Diagnostics.Process.Start(Cyteria.Rentalix.Gui.Properties.Settings.Default.RecordFolder);
+                    Shell.Open(Cyteria.Rentalix.Gui.Properties.Settings.Default.RecordFolder);
                 }
             }
         }
