@@ -36,8 +36,11 @@ namespace Rentalix.Tests
             DiffusionManager diffusion = DiffusionManager.Load("/nonexistent/diffusion.xml");
             Assert.Throws<Cyteria.Rentalix.ApplicationEngine.Exceptions.DiffusionServerConfigurationException>(() => diffusion.Init());
             diffusion.DiffusionServerConfiguration = new IceCast2Configuration { Host = "127.0.0.1", Port = ((IPEndPoint)icecast.LocalEndpoint).Port, Password = "hackme", MountPoint = "/live", BitRate = 64 };
+            float[] spectrum = null;
+            diffusion.NewSpectrogram += fft => spectrum = fft;
             diffusion.Init();
             Assert.True(diffusion.Initialised);
+            Assert.True(Audio.WaitFor(() => spectrum != null && spectrum.Length >= 46));
             Assert.Equal(64, diffusion.EncoderConfiguration.BitRate);
             diffusion.StartDiffusion();
             Assert.True(Audio.WaitFor(() => diffusion.Running, 10000));

@@ -17,6 +17,29 @@ namespace Rentalix.Tests
     {
         internal static readonly UdpClient SipPeer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
 
+        internal static readonly int PhonePort = FreePort();
+
+        private static int FreePort()
+        {
+            using (UdpClient probe = new UdpClient(0))
+            {
+                return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+        }
+
+        internal static string SipReceive()
+        {
+            SipPeer.Client.ReceiveTimeout = 5000;
+            IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+            return System.Text.Encoding.UTF8.GetString(SipPeer.Receive(ref from));
+        }
+
+        internal static void SipSend(IPEndPoint to, string text)
+        {
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text);
+            SipPeer.Send(bytes, bytes.Length, to);
+        }
+
         internal static int SipPeerPort
         {
             get { return ((IPEndPoint)SipPeer.Client.LocalEndPoint).Port; }
@@ -27,7 +50,7 @@ namespace Rentalix.Tests
             RentalixApplication application = ApplicationEngineTests.Application();
             if (application.Phone.Configuration == null)
             {
-                application.Phone.Configuration = new PhoneConfiguration { IsEnaled = true, Host = "127.0.0.1:" + SipPeerPort, User = "studio" };
+                application.Phone.Configuration = new PhoneConfiguration { IsEnaled = true, Host = "127.0.0.1:" + SipPeerPort, User = "studio", Port = PhonePort };
                 application.Phone.Init();
             }
             Workbench workbench = Workbench.Instance;

@@ -41,7 +41,17 @@ namespace Rentalix.Tests
             Assert.Equal("00:00:08", Gui.Find<Label>(workbench, "RemainingValueLabel").Text);
             Assert.Equal("deux", Gui.Find<Label>(workbench, "FileNameLabel").Text);
             Assert.Equal(Color.FromArgb(139, 196, 232), second.BackColor);
+            Obvilia.Multimedia.UI.MediaScroll bar = Gui.Find<Obvilia.Multimedia.UI.MediaScroll>(workbench, "mediaScroll1");
+            UiControlsTests.Raise(bar, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, bar.Width * 3 / 4, 1, 0));
+            Assert.InRange(RentalixApplication.Instance.PlayListManager.GetPosition(), 6, 7.5);
             RentalixApplication.Instance.PlayListManager.StopTrack();
+
+            AudioFilePlayManager player = RentalixApplication.Instance.PlayListManager;
+            Gui.Call(second, "AdvanceButton_Click", second, EventArgs.Empty);
+            Assert.Equal(new[] { "deux", "un" }, player.AudioFiles.Select(f => f.FileName));
+            Gui.Call(second, "MinusButton_Click", second, EventArgs.Empty);
+            Assert.Equal("un", player.AudioFiles.Single().FileName);
+            Assert.Single(Rows(home));
         }
 
         [Fact]
@@ -68,12 +78,34 @@ namespace Rentalix.Tests
             Gui.Find<Button>(keypad, "radButton_2").PerformClick();
             Assert.Equal("42", Gui.Find<TextBox>(keypad, "displayTextBox").Text);
             Gui.Find<Button>(keypad, "button1").PerformClick();
-            Gui.SipPeer.Client.ReceiveTimeout = 5000;
-            IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
-            string invite = Encoding.UTF8.GetString(Gui.SipPeer.Receive(ref from));
+            string invite = Gui.SipReceive();
             Assert.StartsWith("INVITE sip:42@127.0.0.1:" + Gui.SipPeerPort, invite);
             Assert.False(Gui.Find<Panel>(keypad, "KeyBoardPanel").Visible);
             RentalixApplication.Instance.Phone.EndCall();
+            Assert.StartsWith("CANCEL sip:42@", Gui.SipReceive());
+            Assert.True(Gui.PumpUntil(() => Gui.Find<Panel>(keypad, "KeyBoardPanel").Visible));
+        }
+    
+        [Fact]
+        public void IncomingCallShowsTheNumberAndAClickTakesIt()
+        {
+            Workbench workbench = Gui.Open();
+            Control keypad = Gui.Find<Control>(workbench, "phoneUserControl1");
+            IPEndPoint phone = new IPEndPoint(IPAddress.Loopback, Gui.PhonePort);
+            string dialog = "Via: SIP/2.0/UDP 127.0.0.1:" + Gui.SipPeerPort + ";branch=z9hG4bK9\r\nFrom: <sip:0611223344@127.0.0.1>;tag=auditeur\r\nTo: <sip:studio@127.0.0.1>\r\nCall-ID: auditeur-1\r\n";
+            Gui.SipSend(phone, "INVITE sip:studio@127.0.0.1 SIP/2.0\r\n" + dialog + "CSeq: 1 INVITE\r\nContact: <sip:0611223344@127.0.0.1:" + Gui.SipPeerPort + ">\r\nContent-Length: 0\r\n\r\n");
+            Assert.StartsWith("SIP/2.0 180", Gui.SipReceive());
+            Label number = Gui.Find<Label>(keypad, "NumberLabel");
+            Assert.True(Gui.PumpUntil(() => number.Visible && number.Text == "0611223344"));
+            UiControlsTests.Raise(number, "OnClick", EventArgs.Empty);
+            string ok = Gui.SipReceive();
+            Assert.StartsWith("SIP/2.0 200 OK", ok);
+            string tagged = ok.Split(new[] { "\r\n" }, StringSplitOptions.None).First(l => l.StartsWith("To:"));
+            Gui.SipSend(phone, "ACK sip:studio@127.0.0.1 SIP/2.0\r\n" + dialog.Replace("To: <sip:studio@127.0.0.1>", tagged) + "CSeq: 1 ACK\r\nContent-Length: 0\r\n\r\n");
+            Label duration = Gui.Find<Label>(keypad, "DurationLabel");
+            Assert.True(Gui.PumpUntil(() => duration.Visible && duration.Text == "00:00:01"));
+            Gui.Find<Button>(keypad, "EndCallButton").PerformClick();
+            Assert.StartsWith("BYE sip:0611223344@127.0.0.1:" + Gui.SipPeerPort, Gui.SipReceive());
             Assert.True(Gui.PumpUntil(() => Gui.Find<Panel>(keypad, "KeyBoardPanel").Visible));
         }
     }

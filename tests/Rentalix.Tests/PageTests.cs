@@ -142,11 +142,7 @@ namespace Rentalix.Tests
         public void PhonePageEnablesThePhoneOnItsPort()
         {
             Workbench workbench = Gui.Open();
-            int port;
-            using (UdpClient probe = new UdpClient(0))
-            {
-                port = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            }
+            int port = Gui.PhonePort;
             workbench.NavigateToConfigurePhone();
             ConfigurePhoneUserControl page = Gui.Page<ConfigurePhoneUserControl>(workbench);
             Gui.Find<CheckBox>(page, "EnabledCheckBox").Checked = true;
