@@ -13,9 +13,7 @@ namespace Un4seen.Bass
     public enum BASSFlag
     {
         BASS_DEFAULT = 0,
-        BASS_SAMPLE_8BITS = 1,
-        BASS_SAMPLE_FLOAT = 0x100,
-        BASS_STREAM_DECODE = 0x200000
+        BASS_SAMPLE_8BITS = 1
     }
 
     [Flags]
@@ -43,9 +41,7 @@ namespace Un4seen.Bass
 
     public enum BASSData : uint
     {
-        BASS_DATA_FFT512 = 0x80000000,
-        BASS_DATA_FFT1024 = 0x80000001,
-        BASS_DATA_FFT2048 = 0x80000002
+        BASS_DATA_FFT1024 = 0x80000001
     }
 
     public delegate void SYNCPROC(int handle, int channel, int data, IntPtr user);
@@ -53,7 +49,6 @@ namespace Un4seen.Bass
     public sealed class BASS_DEVICEINFO
     {
         public string name;
-        public string driver;
     }
 
     /// <summary>
@@ -177,12 +172,6 @@ namespace Un4seen.Bass
             }
         }
 
-        public static BASSActive BASS_ChannelIsActive(int handle)
-        {
-            Channel channel = Get(handle);
-            return channel == null ? BASSActive.BASS_ACTIVE_STOPPED : channel.State;
-        }
-
         public static long BASS_ChannelGetPosition(int handle)
         {
             lock (Sync)
@@ -240,20 +229,6 @@ namespace Un4seen.Bass
             }
         }
 
-        public static bool BASS_ChannelGetAttribute(int handle, BASSAttribute attrib, ref float value)
-        {
-            lock (Sync)
-            {
-                Channel channel = Get(handle);
-                if (channel == null)
-                {
-                    return false;
-                }
-                value = channel.Volume;
-                return true;
-            }
-        }
-
         public static int BASS_ChannelSetSync(int handle, BASSSync type, long param, SYNCPROC proc, IntPtr user)
         {
             lock (Sync)
@@ -270,7 +245,8 @@ namespace Un4seen.Bass
 
         /// <summary>
         /// FFT magnitudes of the channel's latest samples, mixed to mono under a Hann window: a
-        /// full-scale sine gives about 0.5 at its bin. Returns the count of values written.
+        /// full-scale sine gives about 0.5 at its bin. FFT1024 gives 512 values; returns the
+        /// count of bytes written.
         /// </summary>
         public static int BASS_ChannelGetData(int handle, float[] buffer, int length)
         {
@@ -306,7 +282,6 @@ namespace Un4seen.Bass
                 return false;
             }
             info.name = "Entrée audio (silence)";
-            info.driver = "stand-in";
             return true;
         }
 

@@ -52,50 +52,55 @@ namespace Rentalix.Tests
             Assert.Equal(0, deck.Output);
         }
 
+        /// <summary>
+        /// A deck playing a 1 kHz tone into a mixer whose spectrogram runs, as the engine joins them.
+        /// </summary>
+        private sealed class ToneMix
+        {
+            internal readonly MixerAudioStreamProcessor Mixer = new MixerAudioStreamProcessor();
+            internal readonly SpectrogramProcessor Spectrogram = new SpectrogramProcessor();
+            internal readonly AudioFilePlayerProcessor Deck = new AudioFilePlayerProcessor();
+            internal float[] Last;
+
+            internal ToneMix()
+            {
+                this.Spectrogram.AttachInput(this.Mixer.Output);
+                this.Spectrogram.OnFFTCalculated += magnitudes => this.Last = magnitudes;
+                this.Mixer.Start();
+                this.Spectrogram.Start();
+                this.Deck.Load(Audio.Tone(5, 1000));
+                this.Mixer.AttachInput(this.Deck.Output);
+                this.Deck.Play();
+                Assert.True(Audio.WaitFor(() => this.Last != null && this.Last[ToneBin] > 0.1));
+            }
+
+            internal void Stop()
+            {
+                this.Spectrogram.Stop();
+                this.Deck.FreeOutput();
+            }
+        }
+
         [Fact]
         public void SpectrogramOfTheMixFollowsTheTone()
         {
-            MixerAudioStreamProcessor mixer = new MixerAudioStreamProcessor();
-            SpectrogramProcessor spectrogram = new SpectrogramProcessor();
-            spectrogram.AttachInput(mixer.Output);
-            float[] last = null;
-            spectrogram.OnFFTCalculated += magnitudes => last = magnitudes;
-            mixer.Start();
-            spectrogram.Start();
-            AudioFilePlayerProcessor deck = new AudioFilePlayerProcessor();
-            deck.Load(Audio.Tone(5, 1000));
-            mixer.AttachInput(deck.Output);
-            deck.Play();
-            Assert.True(Audio.WaitFor(() => last != null && last[ToneBin] > 0.1));
-            float[] fft = last;
+            ToneMix mix = new ToneMix();
+            float[] fft = mix.Last;
             Assert.True(fft.Length >= 46);
             Assert.Equal(ToneBin, Array.IndexOf(fft, fft.Max()));
-            mixer.DetachInput(deck.Output);
-            Assert.True(Audio.WaitFor(() => last[ToneBin] < 0.01));
-            spectrogram.Stop();
-            deck.FreeOutput();
+            mix.Mixer.DetachInput(mix.Deck.Output);
+            Assert.True(Audio.WaitFor(() => mix.Last[ToneBin] < 0.01));
+            mix.Stop();
         }
 
         [Fact]
         public void FadeOutSilencesTheDeckInTheMix()
         {
-            MixerAudioStreamProcessor mixer = new MixerAudioStreamProcessor();
-            SpectrogramProcessor spectrogram = new SpectrogramProcessor();
-            spectrogram.AttachInput(mixer.Output);
-            float[] last = null;
-            spectrogram.OnFFTCalculated += magnitudes => last = magnitudes;
-            mixer.Start();
-            spectrogram.Start();
-            AudioFilePlayerProcessor deck = new AudioFilePlayerProcessor();
-            deck.Load(Audio.Tone(5, 1000));
-            mixer.AttachInput(deck.Output);
-            deck.Play();
-            Assert.True(Audio.WaitFor(() => last != null && last[ToneBin] > 0.1));
-            deck.FadeOut(300);
-            Assert.True(Audio.WaitFor(() => last[ToneBin] < 0.01));
-            Assert.True(deck.Running);
-            spectrogram.Stop();
-            deck.FreeOutput();
+            ToneMix mix = new ToneMix();
+            mix.Deck.FadeOut(300);
+            Assert.True(Audio.WaitFor(() => mix.Last[ToneBin] < 0.01));
+            Assert.True(mix.Deck.Running);
+            mix.Stop();
         }
 
         [Fact]

@@ -15,7 +15,6 @@ namespace Un4seen.Bass.Misc
     {
         int ChannelHandle { get; set; }
         bool IsActive { get; }
-        string OutputFile { get; set; }
         bool Start(ENCODEPROC proc, IntPtr user, bool paused);
         bool Stop();
     }

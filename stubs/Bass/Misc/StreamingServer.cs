@@ -24,7 +24,6 @@ namespace Un4seen.Bass.Misc
         public enum STREAMINGERROR
         {
             NONE,
-            Error_ResolvingServerAddress,
             Error_CreatingConnection,
             Error_SendingData,
             Error_Login,
@@ -189,12 +188,11 @@ namespace Un4seen.Bass.Misc
     /// </summary>
     public class ICEcast : StreamingServer
     {
+        private const string Username = "source";
+
         public ICEcast(IBaseEncoder encoder, bool useBASS) : base(encoder, useBASS)
         {
-            this.Username = "source";
         }
-
-        public string Username { get; set; }
 
         public string MountPoint { get; set; }
 
@@ -212,7 +210,7 @@ namespace Un4seen.Bass.Misc
         {
             Write(stream, string.Format(
                 "SOURCE {0} HTTP/1.0\r\nAuthorization: Basic {1}\r\nUser-Agent: Rentalix\r\nContent-Type: audio/mpeg\r\nice-name: {2}\r\nice-description: {3}\r\nice-genre: {4}\r\nice-url: {5}\r\nice-bitrate: {6}\r\nice-public: 0\r\n\r\n",
-                this.MountPoint, Basic(this.Username, this.Password), this.StreamName, this.StreamDescription, this.StreamGenre, this.StreamUrl, this.Quality));
+                this.MountPoint, Basic(Username, this.Password), this.StreamName, this.StreamDescription, this.StreamGenre, this.StreamUrl, this.Quality));
             string status = ReadLine(stream);
             while (ReadLine(stream).Length > 0)
             {
@@ -222,7 +220,7 @@ namespace Un4seen.Bass.Misc
 
         protected override string TitleRequest(string escapedSong)
         {
-            return string.Format("GET /admin/metadata?mount={0}&mode=updinfo&song={1} HTTP/1.0\r\nAuthorization: Basic {2}\r\nUser-Agent: Rentalix\r\n\r\n", this.MountPoint, escapedSong, Basic(this.Username, this.Password));
+            return string.Format("GET /admin/metadata?mount={0}&mode=updinfo&song={1} HTTP/1.0\r\nAuthorization: Basic {2}\r\nUser-Agent: Rentalix\r\n\r\n", this.MountPoint, escapedSong, Basic(Username, this.Password));
         }
     }
 
