@@ -108,5 +108,23 @@ namespace Rentalix.Tests
             Assert.StartsWith("BYE sip:0611223344@127.0.0.1:" + Gui.SipPeerPort, Gui.SipReceive());
             Assert.True(Gui.PumpUntil(() => Gui.Find<Panel>(keypad, "KeyBoardPanel").Visible));
         }
+    
+        [Fact]
+        public void LoopAndRandomAreKeptInTheSettings()
+        {
+            Workbench workbench = Gui.Open();
+            AudioFilePlayManager player = RentalixApplication.Instance.PlayListManager;
+            bool loop = player.Loop;
+            Gui.Find<Button>(workbench, "LoopButton").PerformClick();
+            Gui.Find<Button>(workbench, "RandomButton").PerformClick();
+            Assert.Equal(!loop, player.Loop);
+            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(Workbench).Assembly.GetType("Cyteria.Rentalix.Gui.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reload();
+            Assert.Equal(player.Loop, settings["isLoopPlay"]);
+            Assert.Equal(player.Random, settings["isRandomPlay"]);
+            Assert.Equal("fr", settings["culture"]);
+            Gui.Find<Button>(workbench, "LoopButton").PerformClick();
+            Gui.Find<Button>(workbench, "RandomButton").PerformClick();
+        }
     }
 }
