@@ -9,7 +9,8 @@ namespace Rentalix.Tests
 {
     /// <summary>
     /// Points the application's data folder (LocalApplicationData) at a temporary folder, before
-    /// anything reads it.
+    /// anything reads it, with a saved connexion that gives the phone its account (the loopback
+    /// SIP peer) and a phone file that gives its local port.
     /// </summary>
     internal static class Home
     {
@@ -20,6 +21,10 @@ namespace Rentalix.Tests
             string folder = Path.Combine(Path.GetTempPath(), "rentalix-tests", "home-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            string files = Path.Combine(folder, "Cyteria", "BC46FC08-A3F2-4624-87EB-748040E6A68F");
+            Directory.CreateDirectory(files);
+            File.WriteAllText(Path.Combine(files, "AAD43932-CBD3-41AC-860D-7FC73AC47AE0"), "<ConnexionManager><ServerConfiguration><PhoneConfiguration><IsEnaled>true</IsEnaled><Host>127.0.0.1:" + Gui.SipPeerPort + "</Host><User>studio</User></PhoneConfiguration></ServerConfiguration></ConnexionManager>");
+            File.WriteAllText(Path.Combine(files, "3D7092B1-243A-46F4-8338-0FF2D74C0763"), "<PhoneManager><Configuration><Port>" + Gui.PhonePort + "</Port></Configuration></PhoneManager>");
             return folder;
         }
     }

@@ -158,5 +158,21 @@ namespace Rentalix.Tests
                 Assert.True(Audio.WaitFor(() => ended));
             }
         }
+    
+        [Fact]
+        public void MicrophoneStopsDuringACallAndComesBackAfter()
+        {
+            RentalixApplication application = ApplicationEngineTests.Application();
+            Assert.True(application.StartInputDevice());
+            application.Phone.Call("7");
+            Assert.StartsWith("INVITE sip:7@", Gui.SipReceive());
+            Assert.False(application.InputDeviceManager.IsRunning);
+            Assert.False(application.InputDeviceManager.IsActivated);
+            application.Phone.EndCall();
+            Assert.StartsWith("CANCEL sip:7@", Gui.SipReceive());
+            Assert.True(application.InputDeviceManager.IsRunning);
+            Assert.True(application.InputDeviceManager.IsActivated);
+            application.StopInputDevice();
+        }
     }
 }

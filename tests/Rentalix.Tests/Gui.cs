@@ -3,15 +3,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
-using Cyteria.Rentalix.ApplicationEngine;
 using Cyteria.Rentalix.Gui;
-using Cyteria.Rentalix.ServerConfiguration;
 
 namespace Rentalix.Tests
 {
     /// <summary>
-    /// Opens the program's main window as Program.Main does, with the phone pointed at a loopback
-    /// SIP peer, and reaches its controls by name.
+    /// Opens the program's main window as Program.Main does, and reaches its controls by name;
+    /// the phone's account points at a loopback SIP peer (see Home).
     /// </summary>
     internal static class Gui
     {
@@ -47,12 +45,7 @@ namespace Rentalix.Tests
 
         internal static Workbench Open()
         {
-            RentalixApplication application = ApplicationEngineTests.Application();
-            if (application.Phone.Configuration == null)
-            {
-                application.Phone.Configuration = new PhoneConfiguration { IsEnaled = true, Host = "127.0.0.1:" + SipPeerPort, User = "studio", Port = PhonePort };
-                application.Phone.Init();
-            }
+            ApplicationEngineTests.Application();
             Workbench workbench = Workbench.Instance;
             Application.ThreadException -= Record;
             Application.ThreadException += Record;
