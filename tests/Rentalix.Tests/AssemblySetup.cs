@@ -8,9 +8,9 @@ using Xunit;
 namespace Rentalix.Tests
 {
     /// <summary>
-    /// Points the application's data folder (LocalApplicationData) at a temporary folder, before
-    /// anything reads it, with a saved connexion that gives the phone its account (the loopback
-    /// SIP peer) and a phone file that gives its local port.
+    /// Empties the application's data folder (LocalApplicationData, which Rentalix.runsettings
+    /// points at a folder of the tests') before the application reads it, then gives it a saved
+    /// connexion with the phone's account (the loopback SIP peer) and a phone file with its port.
     /// </summary>
     internal static class Home
     {
@@ -18,9 +18,11 @@ namespace Rentalix.Tests
 
         private static string Prepare()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "rentalix-tests", "home-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            string folder = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            if (Directory.Exists(Path.Combine(folder, "Cyteria")))
+            {
+                Directory.Delete(Path.Combine(folder, "Cyteria"), true);
+            }
             string files = Path.Combine(folder, "Cyteria", "BC46FC08-A3F2-4624-87EB-748040E6A68F");
             Directory.CreateDirectory(files);
             File.WriteAllText(Path.Combine(files, "AAD43932-CBD3-41AC-860D-7FC73AC47AE0"), "<ConnexionManager><ServerConfiguration><PhoneConfiguration><IsEnaled>true</IsEnaled><Host>127.0.0.1:" + Gui.SipPeerPort + "</Host><User>studio</User></PhoneConfiguration></ServerConfiguration></ConnexionManager>");
