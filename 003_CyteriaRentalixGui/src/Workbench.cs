@@ -39,7 +39,9 @@ namespace Cyteria.Rentalix.Gui
         /// </summary>
         private void ShowPage(Control page)
         {
-            foreach (Control old in this.PagePanel.Controls)
+            Control[] shown = new Control[this.PagePanel.Controls.Count];
+            this.PagePanel.Controls.CopyTo(shown, 0);
+            foreach (Control old in shown)
             {
                 if (old != this.homePage && old != page)
                 {
@@ -55,12 +57,18 @@ namespace Cyteria.Rentalix.Gui
             this.homePage.Visible = page == this.homePage;
         }
 
+        /// <summary>
+        /// The phone panel follows the phone's configuration, which the phone page may have
+        /// changed since the home page was made, by the same rule as the home page's own.
+        /// </summary>
         public void NavigateToHomePage()
         {
             if (this.homePage == null)
             {
                 this.homePage = new AcceuilUserControl(RentalixApplication.Instance);
             }
+            PhoneManager phone = RentalixApplication.Instance.Phone;
+            this.homePage.Controls.Find("phoneUserControl1", false)[0].Enabled = phone.Configuration != null && phone.Configuration.IsEnaled;
             this.ShowPage(this.homePage);
         }
 

@@ -145,11 +145,17 @@ namespace Rentalix.Tests
             int port = Gui.PhonePort;
             workbench.NavigateToConfigurePhone();
             ConfigurePhoneUserControl page = Gui.Page<ConfigurePhoneUserControl>(workbench);
-            Gui.Find<CheckBox>(page, "EnabledCheckBox").Checked = true;
             Gui.Find<TextBox>(page, "HostTextBox").Text = "127.0.0.1:" + Gui.SipPeerPort;
             Gui.Find<TextBox>(page, "UserTextBox").Text = "studio";
             Gui.Find<NumericUpDown>(page, "PortNumericUpDown").Value = port;
+            Gui.Find<CheckBox>(page, "EnabledCheckBox").Checked = false;
             Gui.Find<Button>(page, "SaveButton").PerformClick();
+            Assert.False(Gui.Find<Control>(workbench, "phoneUserControl1").Enabled);
+            workbench.NavigateToConfigurePhone();
+            page = Gui.Page<ConfigurePhoneUserControl>(workbench);
+            Gui.Find<CheckBox>(page, "EnabledCheckBox").Checked = true;
+            Gui.Find<Button>(page, "SaveButton").PerformClick();
+            Assert.True(Gui.Find<Control>(workbench, "phoneUserControl1").Enabled);
             PhoneConfiguration configuration = RentalixApplication.Instance.Phone.Configuration;
             Assert.True(configuration.IsEnaled);
             Assert.Equal(port, PhoneManager.Load(ApplicationPaths.phoneFilePath).Configuration.Port);
