@@ -69,7 +69,7 @@ namespace Rentalix.Tests
             return server;
         }
 
-        private static string ReadHead(Stream stream)
+        internal static string ReadHead(Stream stream)
         {
             StringBuilder head = new StringBuilder();
             while (!head.ToString().EndsWith("\r\n\r\n"))
@@ -84,7 +84,7 @@ namespace Rentalix.Tests
             return head.ToString();
         }
 
-        private static void Answer(Stream stream, string text)
+        internal static void Answer(Stream stream, string text)
         {
             byte[] bytes = Encoding.ASCII.GetBytes(text);
             stream.Write(bytes, 0, bytes.Length);

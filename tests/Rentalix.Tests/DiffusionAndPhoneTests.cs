@@ -24,14 +24,9 @@ namespace Rentalix.Tests
             Task<string> source = Task.Run(() =>
             {
                 TcpClient client = icecast.AcceptTcpClient();
-                StreamReader reader = new StreamReader(client.GetStream());
-                string line = reader.ReadLine();
-                while (reader.ReadLine().Length > 0)
-                {
-                }
-                byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n");
-                client.GetStream().Write(ok, 0, ok.Length);
-                return line;
+                string head = BroadcastTests.ReadHead(client.GetStream());
+                BroadcastTests.Answer(client.GetStream(), "HTTP/1.0 200 OK\r\n\r\n");
+                return head;
             });
             DiffusionManager diffusion = DiffusionManager.Load("/nonexistent/diffusion.xml");
             Assert.Throws<Cyteria.Rentalix.ApplicationEngine.Exceptions.DiffusionServerConfigurationException>(() => diffusion.Init());
@@ -46,25 +41,17 @@ namespace Rentalix.Tests
             Assert.True(Audio.WaitFor(() => diffusion.Running, 10000));
             Assert.True(diffusion.Connected);
             Assert.StartsWith("GET /kick?format=texte&login=", kick.Result[0]);
-            Assert.Equal("SOURCE /live HTTP/1.0", source.Result);
+            Assert.StartsWith("SOURCE /live HTTP/1.0\r\n", source.Result);
             diffusion.StopDiffusion();
             Assert.True(Audio.WaitFor(() => !diffusion.Running));
             icecast.Stop();
-        }
-
-        private static int FreeUdpPort()
-        {
-            using (UdpClient probe = new UdpClient(0))
-            {
-                return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            }
         }
 
         private static PhoneManager Phone(int peerPort)
         {
             PhoneManager phone = PhoneManager.Load("/nonexistent/phone.xml");
             Assert.Null(phone.Configuration);
-            phone.Configuration = new PhoneConfiguration { IsEnaled = true, Host = "127.0.0.1:" + peerPort, User = "studio", Port = FreeUdpPort() };
+            phone.Configuration = new PhoneConfiguration { IsEnaled = true, Host = "127.0.0.1:" + peerPort, User = "studio", Port = Gui.FreePort() };
             phone.Init();
             return phone;
         }

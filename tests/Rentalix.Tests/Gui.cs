@@ -17,7 +17,7 @@ namespace Rentalix.Tests
 
         internal static readonly int PhonePort = FreePort();
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             using (UdpClient probe = new UdpClient(0))
             {
