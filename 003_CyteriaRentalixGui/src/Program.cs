@@ -8,7 +8,7 @@ namespace Cyteria.Rentalix.Gui
     {
         /// <summary>
         /// Point d'entrée principal de l'application : prépare le moteur, ouvre le poste de travail
-        /// et enregistre tous les gestionnaires à la fermeture.
+        /// qui enregistre tous les gestionnaires à sa fermeture.
         /// </summary>
         [STAThread]
         static void Main()
@@ -17,7 +17,6 @@ namespace Cyteria.Rentalix.Gui
             Application.SetCompatibleTextRenderingDefault(false);
             RentalixApplication.InitializeVetaliveApplication();
             Application.Run(Workbench.Instance);
-            RentalixApplication.Instance.Dispose();
         }
     }
 }

@@ -33,6 +33,16 @@ namespace Cyteria.Rentalix.Gui
         }
 
         /// <summary>
+        /// The managers are saved and disposed while the player bar can still take the events
+        /// that their stop raises.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            RentalixApplication.Instance.Dispose();
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
         /// Shows a page in the page area; the page it replaces is disposed. The home page stays in
         /// the page area, hidden under the others, so that its track list keeps following the
         /// player.

@@ -8,7 +8,7 @@ namespace Rentalix.Tests
     public class StartTests
     {
         [Fact]
-        public void ProgramOpensTheWindowTicksAndSavesEveryManagerOnClose()
+        public void ProgramOpensTheWindowTicksAndSavesEveryManagerOnCloseWithTheMicrophoneLive()
         {
             string data = Audio.Folder();
             ProcessStartInfo start = new ProcessStartInfo("mono", "StartProbe.exe")

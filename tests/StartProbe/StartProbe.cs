@@ -6,7 +6,8 @@ namespace Rentalix.Tests
 {
     /// <summary>
     /// Runs Program.Main as the start command does; once the window is up it prints the clock
-    /// twice, a second and a half apart, then closes the window. Main then saves the managers.
+    /// twice, a second and a half apart, clicks the micro panel, then closes the window with the
+    /// microphone live. The managers are saved at the close.
     /// </summary>
     public static class StartProbe
     {
@@ -20,6 +21,8 @@ namespace Rentalix.Tests
                 Console.WriteLine(window.Text + " " + window.Controls.Find("TimeLabel", true)[0].Text);
                 if (++ticks == 2)
                 {
+                    Control micro = window.Controls.Find("MicroPanel", true)[0];
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(micro, new object[] { EventArgs.Empty });
                     timer.Stop();
                     window.Close();
                 }
