@@ -131,7 +131,7 @@ namespace Rentalix.Tests
             Assert.Contains("Authorization: Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("source:hackme")), source);
             Assert.Contains("ice-bitrate: 64", source);
             Assert.Contains(Enumerable.Range(0, audio.Length - 1), i => audio[i] == 0xFF && (audio[i + 1] & 0xE0) == 0xE0);
-            Assert.Contains("GET /admin/metadata?mount=/live&mode=updinfo&song=Artist%20-%20Title HTTP/1.0", title);
+            Assert.Contains("GET /admin/metadata?mount=/live&mode=updinfo&charset=UTF-8&song=Artist%20-%20Title HTTP/1.0", title);
             processor.Disconnect();
             Assert.False(processor.Connected);
             peer.Stop();

@@ -220,7 +220,7 @@ namespace Un4seen.Bass.Misc
 
         protected override string TitleRequest(string escapedSong)
         {
-            return string.Format("GET /admin/metadata?mount={0}&mode=updinfo&song={1} HTTP/1.0\r\nAuthorization: Basic {2}\r\nUser-Agent: Rentalix\r\n\r\n", this.MountPoint, escapedSong, Basic(Username, this.Password));
+            return string.Format("GET /admin/metadata?mount={0}&mode=updinfo&charset=UTF-8&song={1} HTTP/1.0\r\nAuthorization: Basic {2}\r\nUser-Agent: Rentalix\r\n\r\n", this.MountPoint, escapedSong, Basic(Username, this.Password));
         }
     }
 
