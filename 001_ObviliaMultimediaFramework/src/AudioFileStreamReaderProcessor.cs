@@ -1,8 +1,8 @@
 namespace Obvilia.Multimedia.Framework
 {
     /// <summary>
-    /// File reader adding playlist-style navigation; this Stop hides the base Stop rather than
-    /// overriding it.
+    /// File reader adding playlist-style navigation; its Stop overrides the base Stop, so Dispose
+    /// and Init stop the playback itself.
     /// </summary>
     public abstract class AudioFileStreamReaderProcessor : AudioStreamInputProcessor
     {
@@ -12,7 +12,7 @@ namespace Obvilia.Multimedia.Framework
 
         public abstract void Play();
         public abstract void Pause();
-        public abstract void Stop();
+        public abstract override void Stop();
         public abstract void Next();
         public abstract void Privious();
         public abstract void First();

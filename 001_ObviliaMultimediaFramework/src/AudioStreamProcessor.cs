@@ -40,11 +40,10 @@ namespace Obvilia.Multimedia.Framework
                 if (this.running != value)
                 {
                     this.running = value;
-                    // The handler is read twice here, so an unsubscribe from another thread
-                    // between the check and the call could leave it null.
-                    if (this.OnRunningChanged != null)
+                    EventHandler<AudioProcessorRunningArgs> onRunningChanged = this.OnRunningChanged;
+                    if (onRunningChanged != null)
                     {
-                        this.OnRunningChanged(this, new AudioProcessorRunningArgs(value, DateTime.Now));
+                        onRunningChanged(this, new AudioProcessorRunningArgs(value, DateTime.Now));
                     }
                 }
             }

@@ -19,6 +19,18 @@ namespace Rentalix.Tests
         {
         }
 
+        private class FileReader : AudioFileStreamReaderProcessor
+        {
+            public bool Stopped;
+            public override void Play() { this.Running = true; }
+            public override void Pause() { }
+            public override void Stop() { this.Stopped = true; }
+            public override void Next() { }
+            public override void Privious() { }
+            public override void First() { }
+            public override void Last() { }
+        }
+
         private class Writer : AudioStreamOutputProcessor
         {
             public override void AttachInput(int input)
@@ -59,6 +71,10 @@ namespace Rentalix.Tests
             p.Init();
             p.Stop();
             Assert.Equal(new[] { true, false }, seen);
+            FileReader reader = new FileReader();
+            reader.Play();
+            reader.Dispose();
+            Assert.True(reader.Stopped);
         }
 
         [Fact]
