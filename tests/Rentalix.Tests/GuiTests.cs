@@ -27,6 +27,7 @@ namespace Rentalix.Tests
             RentalixApplication.Instance.PlayListManager.LoadPlayList(new PlayList());
             AcceuilUserControl home = Gui.Page<AcceuilUserControl>(workbench);
             Assert.Empty(Rows(home));
+            Assert.True(home.AllowDrop);
             DataObject files = new DataObject(DataFormats.FileDrop, new[] { Audio.Tone(8, 440, "un"), Audio.Tone(9, 660, "deux") });
             Gui.Call(home, "AcceuilUserControl_DragDrop", home, new DragEventArgs(files, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             TrackDetailsPanelUserControl[] rows = Rows(home);
@@ -66,6 +67,25 @@ namespace Rentalix.Tests
             Assert.NotEqual(cart.BackColor, main.BackColor);
             Assert.True(Gui.PumpUntil(() => main.Text == "Pub"));
             Assert.Equal(cart.BackColor, main.BackColor);
+
+            RentalixApplication.Instance.JingleManager.JinglList[1] = null;
+            using (Timer answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    JingleConfigurator dialog = Application.OpenForms.OfType<JingleConfigurator>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        answer.Stop();
+                        Gui.Find<TextBox>(dialog, "NameTextBox").Text = "Météo";
+                        Gui.Find<Button>(dialog, "OkButton").PerformClick();
+                    }
+                };
+                answer.Start();
+                Button second = Gui.Find<Button>(Gui.Find<JingleButton>(workbench, "jingleButton2"), "MainButton");
+                second.PerformClick();
+                Assert.Equal("Météo", second.Text);
+            }
         }
 
         [Fact]

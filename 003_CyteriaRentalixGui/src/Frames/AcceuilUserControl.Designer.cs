@@ -104,7 +104,7 @@ namespace Cyteria.Rentalix.Gui.Frames
 			this.jingleButton10.Name = "jingleButton10";
 			this.jingleButton10.MainClick += new System.EventHandler( this.jingleButton10_MainClick );
 			this.jingleButton10.ConfigClick += new System.EventHandler( this.jingleButton10_ConfigClick );
-			this.jingleButton10.Click += new System.EventHandler( this.jingleButton9_MainClick );
+			this.jingleButton10.Click += new System.EventHandler( this.jingleButton10_MainClick );
 			// 
 			// jingleButton6
 			// 

@@ -27,6 +27,7 @@ namespace Cyteria.Rentalix.Gui.Frames
 		{
 			this.InitializeComponent();
 			this.application = application;
+			this.AllowDrop = true;
 
 			this.application.PlayListManager.AudioFileAdded   += new EventHandler<TrackEventArgs>( this.PlayListManager_AudioFileAdded );
 			this.application.PlayListManager.AudioFileRemoved += new EventHandler<TrackEventArgs>( this.PlayListManager_AudioFileRemoved );
@@ -92,6 +93,7 @@ namespace Cyteria.Rentalix.Gui.Frames
 			if (this.playingTrackPanel != null)
 			{
 				this.playingTrackPanel.SetNormalState();
+				this.playingTrackPanel = null;
 			}
 
 			foreach (Control control in this.ContentPanel.Controls)
@@ -428,12 +430,12 @@ namespace Cyteria.Rentalix.Gui.Frames
 		#region Jingle
 
 		/// <summary>
-		/// index is the 1-based button number, and JinglList is read at index - 1. A slot whose
-		/// file does not exist opens its configuration instead of playing.
+		/// index is the 1-based button number, and JinglList is read at index - 1. A slot that is
+		/// null or whose file does not exist opens its configuration instead of playing.
 		/// </summary>
 		private void PlayJingle( int index )
 		{
-			if (!System.IO.File.Exists( this.application.JingleManager.JinglList[index - 1].Path ))
+			if (this.application.JingleManager.JinglList[index - 1] == null || !System.IO.File.Exists( this.application.JingleManager.JinglList[index - 1].Path ))
 			{
 				this.ConfigJingle( index );
 				return;
@@ -487,6 +489,8 @@ namespace Cyteria.Rentalix.Gui.Frames
 			{
 				this.SetJingleMessage( index + 1, "Cartoucher" );
 			}
+
+			dlg.Dispose();
 		}
 
 		private void StopJingle( int index )
