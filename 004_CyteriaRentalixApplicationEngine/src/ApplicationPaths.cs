@@ -41,7 +41,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
         /// <summary>
         /// The name of the input devices2 configuration file in the application folder.
         /// </summary>
-        internal const string INPUT_DEVICES_CONFIGURATION_FILE_NAME2 = "9AA6BD14-1A3C-4FF7-8CDE-A67749BF834F";
+        internal const string INPUT_DEVICES_CONFIGURATION_FILE_NAME2 = "11CB6F2B-52CD-46EF-8228-5F6A98C4F755";
 
         /// <summary>
         /// The name of the jingles configuration file in the application folder.

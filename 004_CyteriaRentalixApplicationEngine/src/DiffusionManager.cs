@@ -171,9 +171,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 // list.
                 Type[] extraTypes = { typeof(AACEncoderConfiguration), typeof(LameEncoderConfiguration), typeof(OGGEncoderConfiguration), typeof(IceCast2Configuration), typeof(ShoutCastConfiguration), typeof(ShoutCast2Configuration), typeof(PhoneConfiguration) };
                 XmlSerializer serializer = new XmlSerializer(typeof(DiffusionManager), extraTypes);
-                StreamReader stream = new StreamReader(file);
-                dm = (DiffusionManager)serializer.Deserialize(stream);
-                stream.Close();
+                using (StreamReader stream = new StreamReader(file))
+                {
+                    dm = (DiffusionManager)serializer.Deserialize(stream);
+                }
             }
             catch (Exception e)
             {
@@ -191,11 +192,11 @@ namespace Cyteria.Rentalix.ApplicationEngine
             Type[] extraTypes = { typeof(AACEncoderConfiguration), typeof(LameEncoderConfiguration), typeof(OGGEncoderConfiguration), typeof(IceCast2Configuration), typeof(ShoutCastConfiguration), typeof(ShoutCast2Configuration), typeof(PhoneConfiguration) };
             XmlSerializer serializer = new XmlSerializer(typeof(DiffusionManager), extraTypes);
 
-            File.Delete(ApplicationPaths.diffusionFilePath);
-            TextWriter textWriter = new StreamWriter(file);
-
-            serializer.Serialize(textWriter, this);
-            textWriter.Close();
+            File.Delete(file);
+            using (TextWriter textWriter = new StreamWriter(file))
+            {
+                serializer.Serialize(textWriter, this);
+            }
         }
 
         public static void Initialize(string file)
@@ -245,16 +246,28 @@ namespace Cyteria.Rentalix.ApplicationEngine
         #endregion
 
         /// <summary>
-        /// Stop runs synchronously, while StopDiffusion disconnects on its own thread. The server
-        /// processor may therefore be disposed before that thread reaches it.
+        /// Disconnects on the calling thread, so the server processor is disposed only after the
+        /// disconnect; a running recording is stopped and the processors are released.
         /// </summary>
         public override void Dispose()
         {
             Stop();
-            StopDiffusion();
+            ServerDiscConnect();
             if (this.serverProcessor != null)
             {
                 this.serverProcessor.Dispose();
+            }
+            if (this.mixerProcessor != null)
+            {
+                this.recorderProcessor.StopRecord();
+                this.recorderProcessor.Dispose();
+                this.outputProcessor.Dispose();
+                this.spectrogrameProcessor.Dispose();
+                this.mixerProcessor.Dispose();
+            }
+            if (this.encoderProcessor != null)
+            {
+                this.encoderProcessor.Dispose();
             }
         }
 
@@ -266,6 +279,13 @@ namespace Cyteria.Rentalix.ApplicationEngine
             // Cleared first so that a failed re-initialisation leaves the manager marked unusable.
             this.initialised = false;
 
+            // A second Init replaces the processors: the running ones are stopped first.
+            if (mixerProcessor != null)
+            {
+                mixerProcessor.Dispose();
+                spectrogrameProcessor.Dispose();
+            }
+
             // We intialise the mixer 
             mixerProcessor = new MixerAudioStreamProcessor();
             // New spetrogram base spectrogram
@@ -273,6 +293,9 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
             // Init recorder
             recorderProcessor = new OutputFileStreamProcessor();
+
+            // Init the monitor output
+            this.outputProcessor = new AudioDeviceOutputBassStreamProcessor();
 
             // We attach to the output devices the processor
             if (spectrogrameProcessor != null)
@@ -309,8 +332,6 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
             if (DiffusionServerConfiguration != null && this.EncoderConfiguration != null)
             {
-                this.outputProcessor = new AudioDeviceOutputBassStreamProcessor();
-
                 // Overwrites any loaded encoder configuration.
                 GeEncoderConfiguration();
                 try
@@ -339,8 +360,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
                 this.initialised = true;
 
-                // The handler is attached on every successful Init, so calling Init twice raises
-                // NewSpectrogram twice per FFT.
+                // The handler is attached to this Init's new spectrogram processor.
                 this.spectrogrameProcessor.OnFFTCalculated += new OnFFTCalculatedEventHandler(spectrogrameProcessor_OnFFTCalculated);
                 // Copies the mixer's initial volume into the base class; OnVolumeChanged then
                 // writes it back to the mixer.
@@ -367,7 +387,18 @@ namespace Cyteria.Rentalix.ApplicationEngine
         {
             
             
-            ThreadStart ts = new ThreadStart(ServerConnect);
+            // A failure on the connect thread is logged; uncaught, it would end the program.
+            ThreadStart ts = new ThreadStart(delegate
+            {
+                try
+                {
+                    ServerConnect();
+                }
+                catch (Exception ex)
+                {
+                    log.Error(ex);
+                }
+            });
             Thread t = new Thread(ts);
             t.Start();
         }
@@ -460,12 +491,13 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 ConnexionManager connexionManager = ConnexionManager.Load(ApplicationPaths.connexionFilePath);
                 // The format string assumes the configured URL already contains a query string,
                 // since parameters are appended with '&'.
-                string szUrlAddress = string.Format("{0}&{1}={2}&{3}={4}", Properties.Settings.Default.CyteRiaKickUrl, Properties.Settings.Default.CyteRiaConnexionUserParameterName, connexionManager.UserName, Properties.Settings.Default.CyteRiaConnexionPasswordParameterName   , connexionManager.Password);
+                string szUrlAddress = string.Format("{0}&{1}={2}&{3}={4}", Properties.Settings.Default.CyteRiaKickUrl, Properties.Settings.Default.CyteRiaConnexionUserParameterName, Uri.EscapeDataString(connexionManager.UserName ?? ""), Properties.Settings.Default.CyteRiaConnexionPasswordParameterName   , Uri.EscapeDataString(connexionManager.Password ?? ""));
                 if (!string.IsNullOrEmpty(szUrlAddress))
                 {
                     Uri address = new Uri(szUrlAddress);
                     webc.OpenRead(address).Close();
                 }
+                webc.Dispose();
 
             }
             catch (Exception ex)
@@ -607,9 +639,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
             {
                 isSuccess = recorderProcessor.StopRecord();
             }
-            // Only a successful stop clears the flag; if there is no recorder, the flag is
-            // reported as still recording.
-            isRecording = !isSuccess;
+            // Only a failed stop of a running recording leaves the flag set.
+            isRecording = isRecording && !isSuccess;
             return isSuccess;
 
         }

@@ -29,6 +29,12 @@ namespace Rentalix.Tests
                 return head;
             });
             DiffusionManager diffusion = DiffusionManager.Load("/nonexistent/diffusion.xml");
+            Exception crash = null;
+            UnhandledExceptionEventHandler record = (s, e) => crash = (Exception)e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += record;
+            diffusion.StartDiffusion();
+            Assert.False(Audio.WaitFor(() => crash != null, 300));
+            AppDomain.CurrentDomain.UnhandledException -= record;
             Assert.Throws<Cyteria.Rentalix.ApplicationEngine.Exceptions.DiffusionServerConfigurationException>(() => diffusion.Init());
             diffusion.DiffusionServerConfiguration = new IceCast2Configuration { Host = "127.0.0.1", Port = ((IPEndPoint)icecast.LocalEndpoint).Port, Password = "hackme", MountPoint = "/live", BitRate = 64 };
             float[] spectrum = null;
@@ -45,6 +51,9 @@ namespace Rentalix.Tests
             diffusion.StopDiffusion();
             Assert.True(Audio.WaitFor(() => !diffusion.Running));
             icecast.Stop();
+            diffusion.Save(ApplicationPaths.diffusionFilePath);
+            diffusion.Save(Path.Combine(Audio.Folder(), "diffusion.xml"));
+            Assert.True(DiffusionManager.IsManagerReady(ApplicationPaths.diffusionFilePath));
         }
 
         private static PhoneManager Phone(int peerPort)
