@@ -171,8 +171,9 @@ namespace Cyteria.Rentalix.StreamProcessors
 
 		public bool Connect()
 		{
-			// A connected BroadCast is disconnected and unsubscribed before a new one replaces it.
-			if (broadCast != null && broadCast.IsConnected)
+			// A previous BroadCast, connected or waiting to reconnect, is disconnected and
+			// unsubscribed before a new one replaces it.
+			if (broadCast != null)
 			{
 				broadCast.Disconnect();
 				broadCast.Notification -= broadCast_Notification;
@@ -206,7 +207,7 @@ namespace Cyteria.Rentalix.StreamProcessors
 			{
 				log.Error(ex);
 			}
-			Connected = broadCast.IsConnected;
+			Connected = broadCast != null && broadCast.IsConnected;
 			// Reapplies the last title, which defaults to "Direct", so a fresh connection shows
 			// it.
 			SetDiffusionTitle(title);
@@ -217,7 +218,7 @@ namespace Cyteria.Rentalix.StreamProcessors
 		
 		public void Disconnect()
 		{
-			if (broadCast != null && broadCast.IsConnected)
+			if (broadCast != null)
 			{
 				broadCast.Disconnect();
 				broadCast.Notification -= broadCast_Notification;
@@ -281,18 +282,17 @@ namespace Cyteria.Rentalix.StreamProcessors
 					broadCast.TotalBytesSend / 1024));
 			}
 			
-			// These events invoke connectionChanged directly, bypassing Connected, so isConnected
-			// is left unchanged and each repeated event fires again.
+			// These events go through Connected, so it follows the BroadCast and fires on a change.
 			switch (e.EventType)
 			{
 				case BroadCastEventType.Connected:
-					if (this.connectionChanged != null) this.connectionChanged(this,new ServerConnectionArgs(true,DateTime.Now));
+					this.Connected = true;
 					break;
 				case BroadCastEventType.Disconnected:
-                    if (this.connectionChanged != null) this.connectionChanged(this, new ServerConnectionArgs(false, DateTime.Now)); break;
+                    this.Connected = false; break;
 				case BroadCastEventType.ConnectionLost:
 						log.Error("Connection Lost...");
-                        if (this.connectionChanged != null) this.connectionChanged(this, new ServerConnectionArgs(false, DateTime.Now));
+                        this.Connected = false;
 					break;
 				default:
 					break;

@@ -156,6 +156,40 @@ namespace Rentalix.Tests
             Assert.False(processor.Connect());
             Assert.False(processor.Connected);
             peer.Stop();
+            Assert.False(ServerAudioStreamProcessorFactory.GetServer(new IceCast2Configuration { Host = "127.0.0.1", Port = port, MountPoint = "/live" }).Connect());
+        }
+
+        [Fact]
+        public void LostConnectionIsNotRetriedOnceDisconnected()
+        {
+            TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+            peer.Start();
+            Task server = Task.Run(() =>
+            {
+                using (TcpClient client = peer.AcceptTcpClient())
+                {
+                    ReadHead(client.GetStream());
+                    Answer(client.GetStream(), "HTTP/1.0 200 OK\r\n\r\n");
+                }
+            });
+            AudioFilePlayerProcessor deck;
+            MixerAudioStreamProcessor mixer = ToneMix(out deck);
+            ServerAudioStreamProcessor processor = Server(new IceCast2Configuration { Host = "127.0.0.1", Port = ((IPEndPoint)peer.LocalEndpoint).Port, Password = "hackme", MountPoint = "/live", BitRate = 64 }, mixer.Output);
+            bool lost = false;
+            processor.ConnectionChanged += (s, e) => lost = lost || !e.IsConnected;
+            Assert.True(processor.Connect());
+            Assert.True(Audio.WaitFor(() => lost, 10000));
+            processor.Disconnect();
+            Thread.Sleep(7000);
+            while (peer.Pending())
+            {
+                using (TcpClient client = peer.AcceptTcpClient())
+                {
+                    Assert.DoesNotContain("SOURCE", ReadHead(client.GetStream()));
+                }
+            }
+            peer.Stop();
+            deck.FreeOutput();
         }
 
         [Fact]
