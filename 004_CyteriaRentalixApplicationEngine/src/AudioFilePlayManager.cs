@@ -362,6 +362,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
                             LoadTrack();
                         trackAPlayerProcessor.Volume = Volume;
                         trackAPlayerProcessor.Play();
+                        if (OutputProcessor.Input != 0)
+                            OutputProcessor.AttachInput(trackAPlayerProcessor.Output);
                         timerTrackA.Start();
                         timerTrackB.Stop();
                         trackBPlayerProcessor.FadeOut(4000);
@@ -377,6 +379,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
                         if (trackBPlayerProcessor.Output == 0) LoadTrack();
                         trackBPlayerProcessor.Volume = Volume;
                         trackBPlayerProcessor.Play();
+                        if (OutputProcessor.Input != 0)
+                            OutputProcessor.AttachInput(trackBPlayerProcessor.Output);
                         timerTrackA.Stop();
                         timerTrackB.Start();
                         trackAPlayerProcessor.FadeOut(4000);
@@ -392,11 +396,12 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
         /// <summary>
         /// Switches decks before loading, so the chosen track crossfades in over whatever is
-        /// playing. If info is not in the list, IndexOf gives -1 and the list indexer is then
-        /// called with -1.
+        /// playing. A file that is not in the list is not played.
         /// </summary>
         public void PlayTrack(AudioFileInfo info)
         {
+            if (!AudioFiles.Contains(info))
+                return;
             currentIndex = AudioFiles.IndexOf(info);
             SwitchCurrentTrack();
             LoadTrack();
@@ -404,12 +409,17 @@ namespace Cyteria.Rentalix.ApplicationEngine
         }
 
         /// <summary>
-        /// The index moves before the decks switch; the order does not matter here because the two
-        /// steps are independent.
+        /// The index moves before the decks switch. With no next track (the last one, Loop off)
+        /// the index goes back and the current deck plays on.
         /// </summary>
         public void Next()
         {
             getNextIndex();
+            if (currentIndex >= AudioFiles.Count)
+            {
+                currentIndex--;
+                return;
+            }
             SwitchCurrentTrack();
             LoadTrack();
             PlayTrack();
@@ -646,8 +656,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
             if (actif)
             {
                 Ismute = false;
-                // Attaches whichever deck is current now; a later deck switch does not change the
-                // attachment.
+                // Attaches whichever deck is current now; PlayTrack moves it to each new current
+                // deck.
                 OutputProcessor.AttachInput(Output);
             }
 
@@ -703,9 +713,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 System.Xml.Serialization.XmlSerializer ser =
                  new System.Xml.Serialization.XmlSerializer(typeof(AudioLibraryManager));
 
-                System.IO.TextWriter writer = new System.IO.StreamWriter(file);
-                ser.Serialize(writer, this);
-                writer.Close();
+                using (System.IO.TextWriter writer = new System.IO.StreamWriter(file))
+                {
+                    ser.Serialize(writer, this);
+                }
 
 
             }
@@ -722,9 +733,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
             {
                 System.Xml.Serialization.XmlSerializer ser =
                new System.Xml.Serialization.XmlSerializer(typeof(AudioLibraryManager));
-                System.IO.StreamReader reader = new System.IO.StreamReader(file);
-                manager = (AudioLibraryManager)ser.Deserialize(reader);
-                reader.Close();
+                using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
+                {
+                    manager = (AudioLibraryManager)ser.Deserialize(reader);
+                }
 
             }
             catch (Exception)

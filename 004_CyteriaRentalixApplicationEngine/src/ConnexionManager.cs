@@ -50,8 +50,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
        
 
         /// <summary>
-        /// Not saved; a loaded manager always starts with IsConnected false. Only
-        /// DisconnectThreadMethod and a failed connect assign it here.
+        /// Not saved; a loaded manager always starts with IsConnected false. A successful connect
+        /// sets it, DisconnectThreadMethod and a failed connect clear it.
         /// </summary>
         [XmlIgnore]
         public bool IsConnected { get; private set; }
@@ -122,11 +122,12 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
 
             XmlSerializer xs = new XmlSerializer(typeof(ConnexionManager), types);
-            // StreamWriter truncates an existing file; an exception in Serialize leaves it
-            // unclosed and partly written.
-            TextWriter tw = new StreamWriter(file);
-            xs.Serialize(tw, this);
-            tw.Close();
+            // StreamWriter truncates an existing file; an exception in Serialize leaves it partly
+            // written.
+            using (TextWriter tw = new StreamWriter(file))
+            {
+                xs.Serialize(tw, this);
+            }
         }
 
 
@@ -163,9 +164,9 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
             String query = "{0}&{1}={2}&{3}={4}";
 
-            // The URL already holds a query string, hence the leading '&'. Values are inserted
-            // without URL escaping, so '&' or '=' in a name or password changes the request.
-            query = String.Format(query, Properties.Settings.Default.CyteRiaConnexionUrl, Properties.Settings.Default.CyteRiaConnexionUserParameterName, UserName, Properties.Settings.Default.CyteRiaConnexionPasswordParameterName, Password);
+            // The URL already holds a query string, hence the leading '&'. Values are URL-escaped,
+            // so '&' or '=' in a name or password stays part of it.
+            query = String.Format(query, Properties.Settings.Default.CyteRiaConnexionUrl, Properties.Settings.Default.CyteRiaConnexionUserParameterName, Uri.EscapeDataString(UserName ?? ""), Properties.Settings.Default.CyteRiaConnexionPasswordParameterName, Uri.EscapeDataString(Password ?? ""));
 
 
             Uri downloadUri = new Uri(query);
@@ -180,6 +181,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
         /// <param name="e">Les paramétres pour la récuperation des données télechargées</param>
         void downloader_OpenReadCompleted(object sender, OpenReadCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             if (e.Error != null)
             {
                 if (ConnectionError != null)
@@ -294,11 +296,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
 
                 XmlSerializer serializer = new XmlSerializer(typeof(ConnexionManager), types);
-                StreamReader sr = new StreamReader(file);
-
-                mgr = (ConnexionManager)serializer.Deserialize(sr);
-
-                sr.Close();
+                using (StreamReader sr = new StreamReader(file))
+                {
+                    mgr = (ConnexionManager)serializer.Deserialize(sr);
+                }
             }
             catch (Exception)
             {
@@ -331,9 +332,8 @@ namespace Cyteria.Rentalix.ApplicationEngine
         void ConnectThreadMethod()
         {
             String query = "{0}={1}&{2}={3}";
-            query = String.Format(query, Properties.Settings.Default.CyteRiaConnexionUserParameterName, UserName, Properties.Settings.Default.CyteRiaConnexionPasswordParameterName, Password);
-            // An empty or null reply means the login failed. A non-empty reply does not set
-            // IsConnected, so GetServerConfiguration logs in again on each call.
+            query = String.Format(query, Properties.Settings.Default.CyteRiaConnexionUserParameterName, Uri.EscapeDataString(UserName ?? ""), Properties.Settings.Default.CyteRiaConnexionPasswordParameterName, Uri.EscapeDataString(Password ?? ""));
+            // An empty or null reply means the login failed; any other reply is the session id.
             sessionID = HTTPutils.ReadHtmlPagePost(Properties.Settings.Default.CyteRiaConnexionUrl, query);
             if(String.IsNullOrEmpty(sessionID))
             {
@@ -341,7 +341,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 if (ConnectionError != null) ConnectionError.Invoke(this, null);
                 return;
             }
-            
+            IsConnected = true;
             return;
         }
 

@@ -62,10 +62,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
             Type[] extraTypes = { typeof(ArtistInfo), typeof(AudioFileInfo), typeof(AlbumInfo), typeof(PlayList) };
             XmlSerializer serializer = new XmlSerializer(typeof(JinglesManager), extraTypes);
 
-            TextWriter textWriter = new StreamWriter(file);
-
-            serializer.Serialize(textWriter, this);
-            textWriter.Close();
+            using (TextWriter textWriter = new StreamWriter(file))
+            {
+                serializer.Serialize(textWriter, this);
+            }
         }
 
         /// <summary>

@@ -89,10 +89,10 @@ namespace Cyteria.Rentalix.ApplicationEngine
 
 
             XmlSerializer serializer = new XmlSerializer(typeof(ListPlayListManager), types);
-            TextWriter writer = new StreamWriter(file);
-
-            serializer.Serialize(writer, this);
-            writer.Close();
+            using (TextWriter writer = new StreamWriter(file))
+            {
+                serializer.Serialize(writer, this);
+            }
         }
 
         #endregion

@@ -159,13 +159,12 @@ namespace Cyteria.Rentalix.ApplicationEngine
         }
 
         /// <summary>
-        /// Moves the item one place toward the end; the last item is left as is. An absent item
-        /// gives index -1 and, with at least one item, gets inserted at index 0, which adds it to
-        /// the list.
+        /// Moves the item one place toward the end; the last item or an absent one (index -1) is
+        /// left as is.
         /// </summary>
         public void Down(T item)
         {
-            if (IndexOf(item) < (this.Count - 1))
+            if (IndexOf(item) >= 0 && IndexOf(item) < (this.Count - 1))
             {
                 // get the index of the item
                 int i = IndexOf(item);

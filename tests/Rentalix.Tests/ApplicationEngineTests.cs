@@ -32,7 +32,7 @@ namespace Rentalix.Tests
         {
             AudioFilePlayManager player = Application().PlayListManager;
             PlayList list = new PlayList();
-            foreach (string file in new[] { Audio.Tone(5, 440, "first"), "/nonexistent.mp3", Audio.Tone(5, 880, "second") })
+            foreach (string file in new[] { Audio.Tone(5, 440, "first"), "/nonexistent.mp3", Audio.Tone(6, 880, "second") })
             {
                 AudioFileInfo info = new AudioFileInfo { FilePath = file };
                 list.LoadFile(ref info);
@@ -46,6 +46,9 @@ namespace Rentalix.Tests
             Assert.Equal(5, player.GetMaxPosition(), 1);
             Assert.True(Audio.WaitFor(() => played.Count == 2, 4000));
             Assert.Equal(new[] { "first", "second" }, played);
+            player.Next();
+            player.PlayTrack(new AudioFileInfo("/nonexistent.mp3"));
+            Assert.Equal(6, player.GetMaxPosition(), 1);
             player.StopTrack();
             Assert.Equal(PlayingStateEnum.Stopped, player.State);
         }
@@ -148,15 +151,17 @@ namespace Rentalix.Tests
         [Fact]
         public void ConnexionParsesTheServerAndPhoneAndKeepsThePasswordEncoded()
         {
-            Task<List<string>> peer = BackOffice("ok;127.0.0.1;8000;secret;icecast2;/live;sip.example;phonepw;studio", 1);
+            Task<List<string>> peer = BackOffice("ok;127.0.0.1;8000;secret;icecast2;/live;sip.example;phonepw;studio", 2);
             ConnexionManager connexion = ConnexionManager.Load("/nonexistent/connexion.xml");
             bool downloaded = false;
             connexion.ServerConfigurationDownloded += (s, e) => downloaded = true;
 #pragma warning disable 612
-            connexion.GetOldParameters("radio", "motdepasse");
+            connexion.GetOldParameters("radio", "mot&passe");
 #pragma warning restore 612
             Assert.True(Audio.WaitFor(() => downloaded));
-            Assert.Contains("login=radio&password=motdepasse", peer.Result[0]);
+            connexion.Connect();
+            Assert.True(Audio.WaitFor(() => connexion.IsConnected));
+            Assert.Contains("login=radio&password=mot%26passe", peer.Result[0]);
             DiffusionServerConfiguration server = connexion.ServerConfiguration.DiffusionServer;
             Assert.IsType<IceCast2Configuration>(server);
             Assert.Equal(8000, server.Port);
@@ -164,8 +169,8 @@ namespace Rentalix.Tests
             Assert.Equal("studio", connexion.ServerConfiguration.PhoneConfiguration.User);
             string file = Path.Combine(Audio.Folder(), "connexion.xml");
             connexion.Save(file);
-            Assert.DoesNotContain("motdepasse", File.ReadAllText(file));
-            Assert.Equal("motdepasse", ConnexionManager.Load(file).Password);
+            Assert.DoesNotContain("mot&passe", File.ReadAllText(file));
+            Assert.Equal("mot&passe", ConnexionManager.Load(file).Password);
         }
 
         [Fact]
