@@ -65,6 +65,7 @@ namespace Obvilia.Multimedia.UI
 				    new Point(0,this.Height)
 			    };
             e.Graphics.FillPolygon(b, points);
+            b.Dispose();
 
             // The base call comes after the fill, so Paint handlers draw over the bar.
             base.OnPaint(e);

@@ -535,6 +535,11 @@ namespace Obvilia.Multimedia.UI
             {
                 components.Dispose();
             }
+            // The repeat timer stops with the control, even while the mouse is held down.
+            if (disposing)
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
