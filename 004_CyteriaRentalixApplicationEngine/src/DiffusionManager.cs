@@ -265,10 +265,6 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 this.spectrogrameProcessor.Dispose();
                 this.mixerProcessor.Dispose();
             }
-            if (this.encoderProcessor != null)
-            {
-                this.encoderProcessor.Dispose();
-            }
         }
 
         /// <summary>
