@@ -9,106 +9,24 @@ namespace Cyteria.Rentalix.ApplicationEngine
     /// </summary>
     public class SynchronisedList<T> : List<T>      
     {
-        private EventHandler<SynchonizedListEventArgs<T>> itemRemoved;
-        private EventHandler<SynchonizedListEventArgs<T>> itemAdded;
-        private EventHandler<SynchonizedListEventArgs<T>> itemIndexChanged;
-
-
         public SynchronisedList()
         {
             
         }
         
-        public event EventHandler<SynchonizedListEventArgs<T>> ItemRemoved
-        {
-            add
-            {
-                // Lock-free subscribe: retry until no other thread replaced the handler between
-                // the read and the CompareExchange.
-                EventHandler<SynchonizedListEventArgs<T>> itemRemovedEvent = itemRemoved;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemRemovedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Combine(previousHandler, value);
-                    itemRemovedEvent = System.Threading.Interlocked.CompareExchange(ref itemRemoved, newComponentAdded, previousHandler);
-                } while (itemRemovedEvent != previousHandler);
-            }
+        public event EventHandler<SynchonizedListEventArgs<T>> ItemRemoved;
 
-            remove
-            {
-                EventHandler<SynchonizedListEventArgs<T>> itemRemovedEvent = itemRemoved;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemRemovedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Remove(previousHandler, value);
-                    itemRemovedEvent = System.Threading.Interlocked.CompareExchange(ref itemRemoved, newComponentAdded, previousHandler);
-                } while (itemRemovedEvent != previousHandler);
-            }
-        }
+        public event EventHandler<SynchonizedListEventArgs<T>> ItemAdded;
 
-        public event EventHandler<SynchonizedListEventArgs<T>> ItemAdded
-        {
-            add
-            {
-                EventHandler<SynchonizedListEventArgs<T>> itemAddedEvent = this.itemAdded;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemAddedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Combine(previousHandler, value);
-                    itemAddedEvent = System.Threading.Interlocked.CompareExchange(ref itemAdded, newComponentAdded, previousHandler);
-                } while (itemAddedEvent != previousHandler);
-            }
-
-            remove
-            {
-                EventHandler<SynchonizedListEventArgs<T>> itemAddedEvent = this.itemAdded;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemAddedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Remove(previousHandler, value);
-                    itemAddedEvent = System.Threading.Interlocked.CompareExchange(ref itemAdded, newComponentAdded, previousHandler);
-                } while (itemAddedEvent != previousHandler);
-            }
-        }
-
-        public event EventHandler<SynchonizedListEventArgs<T>> ItemIndexChanged
-        {
-            add
-            {
-                EventHandler<SynchonizedListEventArgs<T>> itemIndexChangedEvent = itemIndexChanged;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemIndexChangedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Combine(previousHandler, value);
-                    itemIndexChangedEvent = System.Threading.Interlocked.CompareExchange(ref itemIndexChanged, newComponentAdded, previousHandler);
-                } while (itemIndexChangedEvent != previousHandler);
-            }
-
-            remove
-            {
-                EventHandler<SynchonizedListEventArgs<T>> itemIndexChangedEvent = itemIndexChanged;
-                EventHandler<SynchonizedListEventArgs<T>> previousHandler;
-                do
-                {
-                    previousHandler = itemIndexChangedEvent;
-                    EventHandler<SynchonizedListEventArgs<T>> newComponentAdded = (EventHandler<SynchonizedListEventArgs<T>>)System.Delegate.Remove(previousHandler, value);
-                    itemIndexChangedEvent = System.Threading.Interlocked.CompareExchange(ref itemIndexChanged, newComponentAdded, previousHandler);
-                } while (itemIndexChangedEvent != previousHandler);
-            }
-        }
+        public event EventHandler<SynchonizedListEventArgs<T>> ItemIndexChanged;
         
 
         public new void Remove(T item)
         {
             // Listeners are told before removal, so they still find the item in the list.
-            if (itemRemoved != null)
+            if (ItemRemoved != null)
             {
-                itemRemoved(this, new SynchonizedListEventArgs<T>(item));
+                ItemRemoved(this, new SynchonizedListEventArgs<T>(item));
             }
 
             // base.Remove is called so this override does not call itself.
@@ -125,11 +43,11 @@ namespace Cyteria.Rentalix.ApplicationEngine
         {
             base.Add(item);
             // The subclass hook runs after insertion and before ItemAdded listeners.
-            OnPacketAdded(item);
+            OnItemAdded(item);
 
-            if (itemAdded != null)
+            if (ItemAdded != null)
             {
-                itemAdded(this, new SynchonizedListEventArgs<T>(item));
+                ItemAdded(this, new SynchonizedListEventArgs<T>(item));
             }
         }
 
@@ -151,9 +69,9 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 // insert it back in the list at the proper index
                 Insert(i - 1, item);
 
-                if (itemIndexChanged != null)
+                if (ItemIndexChanged != null)
                 {
-                    itemIndexChanged(this, new SynchonizedListEventArgs<T>(item));
+                    ItemIndexChanged(this, new SynchonizedListEventArgs<T>(item));
                 }
             }
         }
@@ -175,14 +93,14 @@ namespace Cyteria.Rentalix.ApplicationEngine
                 // insert it back in the list at the proper index
                 Insert(i + 1, item);
 
-                if (itemIndexChanged != null)
+                if (ItemIndexChanged != null)
                 {
-                    itemIndexChanged(this, new SynchonizedListEventArgs<T>(item));
+                    ItemIndexChanged(this, new SynchonizedListEventArgs<T>(item));
                 }
             }
         }
 
-        protected virtual void OnPacketAdded(T item)
+        protected virtual void OnItemAdded(T item)
         {
         }
     }

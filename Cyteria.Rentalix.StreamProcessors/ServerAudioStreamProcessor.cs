@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Threading;
 using Obvilia.Multimedia.Framework;
 using log4net;
 using Un4seen.Bass.Misc;
@@ -20,7 +19,7 @@ namespace Cyteria.Rentalix.StreamProcessors
 
 		private static ILog log = LogManager.GetLogger(typeof(ServerAudioStreamProcessor));
 
-		private Un4seen.Bass.Misc.IBaseEncoder encoder;
+		private IBaseEncoder encoder;
 
 		private BroadCast broadCast;
 
@@ -34,73 +33,9 @@ namespace Cyteria.Rentalix.StreamProcessors
 
 		#region Event Handling
 
-		private EventHandler<ServerConnectionArgs> connectionChanged;
+		public event EventHandler<ServerConnectionArgs> ConnectionChanged;
 
-		public event EventHandler<ServerConnectionArgs> ConnectionChanged
-		{
-			add
-			{
-				EventHandler<ServerConnectionArgs> handler = connectionChanged;
-				EventHandler<ServerConnectionArgs> value2;
-				// Lock-free subscribe: the loop retries until no other thread has swapped the
-				// delegate between the read and the compare-exchange, so concurrent adds are not
-				// lost.
-				do
-				{
-					value2 = handler;
-					EventHandler<ServerConnectionArgs> value3 = (EventHandler<ServerConnectionArgs>)
-					                                            Delegate.Combine(value2, value);
-					handler =
-						Interlocked.CompareExchange(ref connectionChanged, value3, value2);
-				} while (handler != value2);
-			}
-			remove
-			{
-				EventHandler<ServerConnectionArgs> handler = connectionChanged;
-				EventHandler<ServerConnectionArgs> value2;
-				// The same retry loop as add, so concurrent removals are not lost.
-				do
-				{
-					value2 = handler;
-					EventHandler<ServerConnectionArgs> value3 = (EventHandler<ServerConnectionArgs>)
-					                                            Delegate.Remove(value2, value);
-					handler =
-						Interlocked.CompareExchange(ref connectionChanged, value3, value2);
-				} while (handler != value2);
-			}
-		}
-
-		private EventHandler<ServerLoginArgs> loginChanged;
-
-		public event EventHandler<ServerLoginArgs> LoginChanged
-		{
-			add
-			{
-				EventHandler<ServerLoginArgs> handler = loginChanged;
-				EventHandler<ServerLoginArgs> value2;
-				do
-				{
-					value2 = handler;
-					EventHandler<ServerLoginArgs> value3 = (EventHandler<ServerLoginArgs>)
-					                                       Delegate.Combine(value2, value);
-					handler =
-						Interlocked.CompareExchange(ref loginChanged, value3, value2);
-				} while (handler != value2);
-			}
-			remove
-			{
-				EventHandler<ServerLoginArgs> handler = loginChanged;
-				EventHandler<ServerLoginArgs> value2;
-				do
-				{
-					value2 = handler;
-					EventHandler<ServerLoginArgs> value3 = (EventHandler<ServerLoginArgs>)
-					                                       Delegate.Remove(value2, value);
-					handler =
-						Interlocked.CompareExchange(ref loginChanged, value3, value2);
-				} while (handler != value2);
-			}
-		}
+		public event EventHandler<ServerLoginArgs> LoginChanged;
 
 		#endregion
 
@@ -116,9 +51,9 @@ namespace Cyteria.Rentalix.StreamProcessors
 				if (this.logged != value)
 				{
 					this.logged = value;
-					if (loginChanged != null)
+					if (LoginChanged != null)
 					{
-						loginChanged(this, new ServerLoginArgs(value, DateTime.Now));
+						LoginChanged(this, new ServerLoginArgs(value, DateTime.Now));
 					}
 				}
 			}
@@ -134,9 +69,9 @@ namespace Cyteria.Rentalix.StreamProcessors
 				if (this.isConnected != value)
 				{
 					this.isConnected = value;
-					if (connectionChanged != null)
+					if (ConnectionChanged != null)
 					{
-						connectionChanged(this, new ServerConnectionArgs(value, DateTime.Now));
+						ConnectionChanged(this, new ServerConnectionArgs(value, DateTime.Now));
 					}
 				}
 			}

@@ -2,7 +2,6 @@ namespace Obvilia.Multimedia.Framework
 {
     using log4net;
     using System;
-    using System.Threading;
 
     /// <summary>
     /// Base for audio processors; holds the running flag, volume, input and output ids, and packet
@@ -10,12 +9,9 @@ namespace Obvilia.Multimedia.Framework
     /// </summary>
     public abstract class AudioStreamProcessor : IDisposable
     {
-        private EventHandler<AudioProcessorRunningArgs> OnRunningChanged;
         private bool running;
         private Guid processorID;
         private static readonly ILog log = LogManager.GetLogger(typeof(AudioStreamProcessor));
-        private PacketTreatedEventHandler treatedHandler;
-        private EventHandler treatingHandler;
         private int volume = 80;
         private int output;
         private int input;
@@ -40,7 +36,7 @@ namespace Obvilia.Multimedia.Framework
                 if (this.running != value)
                 {
                     this.running = value;
-                    EventHandler<AudioProcessorRunningArgs> onRunningChanged = this.OnRunningChanged;
+                    EventHandler<AudioProcessorRunningArgs> onRunningChanged = this.RunningChanged;
                     if (onRunningChanged != null)
                     {
                         onRunningChanged(this, new AudioProcessorRunningArgs(value, DateTime.Now));
@@ -49,37 +45,7 @@ namespace Obvilia.Multimedia.Framework
             }
         }
 
-        /// <summary>
-        /// Lock-free subscribe: retry the combine until no other thread swapped the delegate
-        /// between the read and the CompareExchange.
-        /// </summary>
-        public event EventHandler<AudioProcessorRunningArgs> RunningChanged
-        {
-            add
-            {
-                EventHandler<AudioProcessorRunningArgs> handler2;
-                EventHandler<AudioProcessorRunningArgs> onRunningChanged = this.OnRunningChanged;
-                do
-                {
-                    handler2 = onRunningChanged;
-                    EventHandler<AudioProcessorRunningArgs> handler3 = (EventHandler<AudioProcessorRunningArgs>) Delegate.Combine(handler2, value);
-                    onRunningChanged = Interlocked.CompareExchange<EventHandler<AudioProcessorRunningArgs>>(ref this.OnRunningChanged, handler3, handler2);
-                }
-                while (onRunningChanged != handler2);
-            }
-            remove
-            {
-                EventHandler<AudioProcessorRunningArgs> handler2;
-                EventHandler<AudioProcessorRunningArgs> onRunningChanged = this.OnRunningChanged;
-                do
-                {
-                    handler2 = onRunningChanged;
-                    EventHandler<AudioProcessorRunningArgs> handler3 = (EventHandler<AudioProcessorRunningArgs>) Delegate.Remove(handler2, value);
-                    onRunningChanged = Interlocked.CompareExchange<EventHandler<AudioProcessorRunningArgs>>(ref this.OnRunningChanged, handler3, handler2);
-                }
-                while (onRunningChanged != handler2);
-            }
-        }
+        public event EventHandler<AudioProcessorRunningArgs> RunningChanged;
 
         public Guid ProcessorID
         {
@@ -156,65 +122,9 @@ namespace Obvilia.Multimedia.Framework
             }
         }
 
-        /// <summary>
-        /// Same compare-and-swap retry loop as RunningChanged, so concurrent subscribers are never
-        /// lost.
-        /// </summary>
-        public event PacketTreatedEventHandler OnPacketTreated
-        {
-            add
-            {
-                PacketTreatedEventHandler handler2;
-                PacketTreatedEventHandler treatedHandler = this.treatedHandler;
-                do
-                {
-                    handler2 = treatedHandler;
-                    PacketTreatedEventHandler handler3 = (PacketTreatedEventHandler) Delegate.Combine(handler2, value);
-                    treatedHandler = Interlocked.CompareExchange<PacketTreatedEventHandler>(ref this.treatedHandler, handler3, handler2);
-                }
-                while (treatedHandler != handler2);
-            }
-            remove
-            {
-                PacketTreatedEventHandler handler2;
-                PacketTreatedEventHandler treatedHandler = this.treatedHandler;
-                do
-                {
-                    handler2 = treatedHandler;
-                    PacketTreatedEventHandler handler3 = (PacketTreatedEventHandler) Delegate.Remove(handler2, value);
-                    treatedHandler = Interlocked.CompareExchange<PacketTreatedEventHandler>(ref this.treatedHandler, handler3, handler2);
-                }
-                while (treatedHandler != handler2);
-            }
-        }
+        public event PacketTreatedEventHandler OnPacketTreated;
 
-        public event EventHandler OnPacketTreating
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler treatingHandler = this.treatingHandler;
-                do
-                {
-                    handler2 = treatingHandler;
-                    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-                    treatingHandler = Interlocked.CompareExchange<EventHandler>(ref this.treatingHandler, handler3, handler2);
-                }
-                while (treatingHandler != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler treatingHandler = this.treatingHandler;
-                do
-                {
-                    handler2 = treatingHandler;
-                    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-                    treatingHandler = Interlocked.CompareExchange<EventHandler>(ref this.treatingHandler, handler3, handler2);
-                }
-                while (treatingHandler != handler2);
-            }
-        }
+        public event EventHandler OnPacketTreating;
 
         public virtual bool Open()
         {
