@@ -17,9 +17,9 @@ namespace Obvilia.Multimedia.Framework
         {
             get
             {
-                int num = (this.monoStereo == ChanelsQuality.Mono) ? 1 : 2;
-                int num2 = (this.SamplesQuality == SampleQuality.OneByte) ? 1 : 2;
-                return ((this.frameSize * num2) * num);
+                int channels = (this.monoStereo == ChanelsQuality.Mono) ? 1 : 2;
+                int bytesPerSample = (this.SamplesQuality == SampleQuality.OneByte) ? 1 : 2;
+                return this.frameSize * bytesPerSample * channels;
             }
         }
 
@@ -38,7 +38,7 @@ namespace Obvilia.Multimedia.Framework
         public AudioFrameParameters(int chanelsNumber, int bitsPerSample, int sampleRate, int frameSize)
         {
             this.monoStereo = (chanelsNumber == 2) ? ChanelsQuality.Stereo : ChanelsQuality.Mono;
-            this.SamplesQuality = (bitsPerSample == 0x10) ? SampleQuality.TwoBytes : SampleQuality.OneByte;
+            this.SamplesQuality = (bitsPerSample == 16) ? SampleQuality.TwoBytes : SampleQuality.OneByte;
             this.sampleRate = sampleRate;
             this.frameSize = frameSize;
         }
@@ -48,11 +48,11 @@ namespace Obvilia.Multimedia.Framework
         /// </summary>
         public override int GetHashCode()
         {
-            int num = 0x11;
-            num = (num * 0x17) + this.monoStereo.GetHashCode();
-            num = (num * 0x17) + this.SamplesQuality.GetHashCode();
-            num = (num * 0x17) + this.sampleRate.GetHashCode();
-            return ((num * 0x17) + this.frameSize.GetHashCode());
+            int hash = 17;
+            hash = (hash * 23) + this.monoStereo.GetHashCode();
+            hash = (hash * 23) + this.SamplesQuality.GetHashCode();
+            hash = (hash * 23) + this.sampleRate.GetHashCode();
+            return (hash * 23) + this.frameSize.GetHashCode();
         }
 
         public bool Equals(AudioFrameParameters value)
@@ -66,7 +66,7 @@ namespace Obvilia.Multimedia.Framework
                 return true;
             }
             // Equal when channels, sample size, rate and frame size all match.
-            return ((((this.monoStereo.Equals(value.monoStereo) && this.SamplesQuality.Equals(value.SamplesQuality)) && (this.sampleRate == value.sampleRate)) && (this.frameSize == value.frameSize)));
+            return this.monoStereo.Equals(value.monoStereo) && this.SamplesQuality.Equals(value.SamplesQuality) && this.sampleRate == value.sampleRate && this.frameSize == value.frameSize;
         }
 
         public override bool Equals(object obj)
@@ -107,7 +107,7 @@ namespace Obvilia.Multimedia.Framework
         {
             get
             {
-                return (((this.SamplesQuality == SampleQuality.OneByte) ? 8 : 0x10));
+                return (this.SamplesQuality == SampleQuality.OneByte) ? 8 : 16;
             }
         }
 
@@ -115,7 +115,7 @@ namespace Obvilia.Multimedia.Framework
         {
             get
             {
-                return (((this.MonoStereo == ChanelsQuality.Mono) ? 1 : 2));
+                return (this.MonoStereo == ChanelsQuality.Mono) ? 1 : 2;
             }
         }
 

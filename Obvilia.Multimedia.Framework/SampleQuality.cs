@@ -6,6 +6,6 @@ namespace Obvilia.Multimedia.Framework
     public enum SampleQuality
     {
         OneByte = 8,
-        TwoBytes = 0x10
+        TwoBytes = 16
     }
 }
