@@ -211,7 +211,7 @@ namespace Cyteria.Rentalix.ApplicationEngine
             if (TrackEnded != null)
                 TrackEnded(this, new TrackEndEneventArgs(e.Chanel));
 
-            if ((AudioFilePlayerProcessor)sender == trackAPlayerProcessor || (AudioFilePlayerProcessor)sender == trackBPlayerProcessor)
+            if (sender == trackAPlayerProcessor || sender == trackBPlayerProcessor)
                 ((AudioFilePlayerProcessor)sender).FreeOutput();
 
         }

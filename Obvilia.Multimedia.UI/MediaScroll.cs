@@ -54,7 +54,7 @@ namespace Obvilia.Multimedia.UI
         protected override void OnPaint(PaintEventArgs e)
         {
             // Right edge of the played part.
-            int edge = (int)((double)position * (double)this.Width / (double)max_position);
+            int edge = (int)((double)position * this.Width / max_position);
 
             SolidBrush b = new SolidBrush(Color.FromArgb(53, 122, 183));
             Point[] points =
