@@ -208,19 +208,19 @@ namespace Cyteria.Rentalix.ApplicationEngine
                     char[] splitter = new char[] { ';' };
 
 
-                    string[] t = config.Split(splitter);
+                    string[] fields = config.Split(splitter);
 
                     ServerConfiguration = new RentalixServerConfiguration();
 
                     // Needs at least six fields: index 1 host, 2 port, 3 password, 4 server kind,
                     // 5 mount point. Example: "x;h;8000;pw;icecast2;/live" gives port 8000, mount
                     // "/live".
-                    if (t.Length > 5)
+                    if (fields.Length > 5)
                     {
                         // "icecast1" is mapped to the Icecast 2 configuration. An unrecognised
                         // kind leaves DiffusionServer unset, so the following assignments throw
                         // and the catch raises ConnectionError.
-                        switch (t[4])
+                        switch (fields[4])
                         {
                             case "icecast1":
                                 ServerConfiguration.DiffusionServer = new IceCast2Configuration();
@@ -236,23 +236,23 @@ namespace Cyteria.Rentalix.ApplicationEngine
                                 break;
                         }
 
-                        ServerConfiguration.DiffusionServer.Host = t[1];
-                        ServerConfiguration.DiffusionServer.Password = t[3];
+                        ServerConfiguration.DiffusionServer.Host = fields[1];
+                        ServerConfiguration.DiffusionServer.Password = fields[3];
                         // Int32.Parse throws on a non-numeric port; the catch below turns that
                         // into ConnectionError.
-                        ServerConfiguration.DiffusionServer.Port = Int32.Parse(t[2]);
-                        ServerConfiguration.DiffusionServer.MountPoint = t[5];
+                        ServerConfiguration.DiffusionServer.Port = Int32.Parse(fields[2]);
+                        ServerConfiguration.DiffusionServer.MountPoint = fields[5];
                     }
 
                     // Phone fields are optional; fewer than nine fields leaves PhoneConfiguration
                     // null.
-                    if (t.Length > 8)
+                    if (fields.Length > 8)
                     {
                         ServerConfiguration.PhoneConfiguration = new PhoneConfiguration();
                         ServerConfiguration.PhoneConfiguration.IsEnaled = true;
-                        ServerConfiguration.PhoneConfiguration.Host = t[6];
-                        ServerConfiguration.PhoneConfiguration.Password = t[7];
-                        ServerConfiguration.PhoneConfiguration.User = t[8];
+                        ServerConfiguration.PhoneConfiguration.Host = fields[6];
+                        ServerConfiguration.PhoneConfiguration.Password = fields[7];
+                        ServerConfiguration.PhoneConfiguration.User = fields[8];
                     }
 
                     if (ServerConfigurationDownloded != null) ServerConfigurationDownloded.Invoke(this, null);

@@ -136,8 +136,8 @@ namespace Cyteria.Rentalix.Gui.Controls.Phone
             // The digit comes from the last character of the button's Name, so "radButton_7"
             // appends 7. Renaming a keypad button changes what it types, and Int32.Parse throws
             // FormatException if the name no longer ends in a digit.
-            string key = ((RadButton)sender).Name.Last<char>().ToString();
-            displayTextBox.Text += ((RadButton)sender).Name.Last<char>();
+            string key = ((RadButton)sender).Name.Last().ToString();
+            displayTextBox.Text += ((RadButton)sender).Name.Last();
             int value = Int32.Parse(key);
         }
 
